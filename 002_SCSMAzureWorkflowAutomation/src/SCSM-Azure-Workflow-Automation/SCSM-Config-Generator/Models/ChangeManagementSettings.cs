@@ -1,0 +1,8 @@
+namespace System.ServiceManager.Facade {
+    public class ChangeManagementSettings {
+        public string ChangeRequestIDPrefix { get; set; }
+        public int MaxFileAttachmentsCount { get; set; }
+        public int MaxFileAttachmentSizeKB { get; set; }
+        public string DisplayName { get; set; }
+    }
+}

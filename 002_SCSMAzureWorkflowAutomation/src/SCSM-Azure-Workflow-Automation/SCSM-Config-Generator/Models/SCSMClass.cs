@@ -1,0 +1,6 @@
+namespace System.ServiceManager.Facade {
+    public abstract class SCSMClass {
+        protected SCSMClass() {
+        }
+    }
+}

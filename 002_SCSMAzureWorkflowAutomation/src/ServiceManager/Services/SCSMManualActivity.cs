@@ -1,0 +1,6 @@
+namespace System.ServiceManager.Facade
+{
+    public class SCSMManualActivity
+    {
+    }
+}
