@@ -312,8 +312,8 @@ namespace System.ServiceManager.Facade
 
         public void AddReferences(string managementPackName, string alias)
         {
-            if (string.IsNullOrEmpty(managementPackName)) throw new ArgumentNullException(managementPackName);
-            if (string.IsNullOrEmpty(alias)) throw new ArgumentNullException(alias);
+            if (string.IsNullOrEmpty(managementPackName)) throw new ArgumentNullException("managementPackName");
+            if (string.IsNullOrEmpty(alias)) throw new ArgumentNullException("alias");
             managagementpacks.Add(managementPackName);
             aliases.Add(alias);
         }

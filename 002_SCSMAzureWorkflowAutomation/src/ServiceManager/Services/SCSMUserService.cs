@@ -6,11 +6,10 @@ using Microsoft.EnterpriseManagement.Common;
 using Microsoft.EnterpriseManagement.Configuration;
 using System.Collections;
 using Microsoft.EnterpriseManagement;
-using Microsoft.EnterpriseManagement.Subscriptions;
 
 namespace System.ServiceManager.Facade
 {
-    public static class SCSMUser
+    public static partial class SCSMUser
     {
         /// <summary>
         /// Gets the system user from email address.

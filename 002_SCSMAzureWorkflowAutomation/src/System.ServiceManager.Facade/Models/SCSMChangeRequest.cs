@@ -6,7 +6,7 @@ namespace System.ServiceManager.Facade {
     using System.Linq.Expressions;
 
     public static class SCSMChangeRequest {
-        public static ManagementPackClass ChangeRequestClass = SCSMServer.CommonClasses.IncidentClass;
+        public static ManagementPackClass ChangeRequestClass = SCSMServer.SystemWorkItemChangeRequestLibrary.GetClass(ManagementPackClasses.SystemWorkItemChangeRequest);
 
         public static EnterpriseManagementObjectProjection CreateChangeRequest() {
             return new EnterpriseManagementObjectProjection(SCSMServer.CurrentManagementGroup(), ChangeRequestClass);
@@ -20,7 +20,7 @@ namespace System.ServiceManager.Facade {
             builder.AddReferences(SCSMServer.SystemWorkItemChangeRequestLibrary.Name, "ChangeRequest");
             var criteria = builder.CreateSimpleCriteria(SCSMServer.CommonTypeProjections.ChangeRequestProjection, propertyPath, id);
 
-            EnterpriseManagementObjectReader<EnterpriseManagementObjectProjection> reader = SCSMServer.GetObjectProjectionReader(criteria, ObjectQueryOptions.Default);
+            IObjectProjectionReader<EnterpriseManagementObject> reader = SCSMServer.GetObjectProjectionReader(criteria, ObjectQueryOptions.Default);
             return reader.FirstOrDefault();
         }
     }

@@ -28,7 +28,7 @@ namespace System.ServiceManager.Facade {
             builder.AddReferences("System.WorkItem.Incident.Library", "IncidentMP");
             var criteria = builder.CreateSimpleCriteria(SCSMServer.CommonTypeProjections.IncidentProjection, propertyPath, id);
 
-            EnterpriseManagementObjectReader<EnterpriseManagementObjectProjection> reader = SCSMServer.GetObjectProjectionReader(criteria, ObjectQueryOptions.Default);
+            IObjectProjectionReader<EnterpriseManagementObject> reader = SCSMServer.GetObjectProjectionReader(criteria, ObjectQueryOptions.Default);
             return reader.FirstOrDefault();
         }
     }

@@ -1,8 +1,0 @@
-namespace System.ServiceManager.Facade {
-    public class ChangeManagementSettings {
-        public string ChangeRequestIDPrefix { get; set; }
-        public int MaxFileAttachmentsCount { get; set; }
-        public int MaxFileAttachmentSizeKB { get; set; }
-        public string DisplayName { get; set; }
-    }
-}
