@@ -71,27 +71,17 @@ namespace Microsoft.EnterpriseManagement
 
         public ManagementPack GetManagementPack(Guid id)
         {
-            return Find(Packs.FirstOrDefault(p => p.Id == id), id);
+            return EntityTypeManagement.Find(Packs.FirstOrDefault(p => p.Id == id), "Management pack", id);
         }
 
         public ManagementPack GetManagementPack(SystemManagementPack systemManagementPack)
         {
-            return Find(Packs.FirstOrDefault(p => p.WellKnown == systemManagementPack.ToString()), systemManagementPack);
+            return EntityTypeManagement.Find(Packs.FirstOrDefault(p => p.WellKnown == systemManagementPack.ToString()), "Management pack", systemManagementPack);
         }
 
         internal ManagementPack GetManagementPack(string name)
         {
-            return Find(Packs.FirstOrDefault(p => p.Name == name), name);
-        }
-
-        private static ManagementPack Find(ManagementPack found, object key)
-        {
-            if (found == null)
-            {
-                throw new KeyNotFoundException(string.Format("Management pack '{0}' not found", key));
-            }
-
-            return found;
+            return EntityTypeManagement.Find(Packs.FirstOrDefault(p => p.Name == name), "Management pack", name);
         }
     }
 
@@ -140,7 +130,7 @@ namespace Microsoft.EnterpriseManagement
             return Find(managementPacks.Packs.SelectMany(p => p.Relationships).FirstOrDefault(r => r.WellKnown == relationship.ToString()), "Relationship", relationship);
         }
 
-        private static T Find<T>(T found, string kind, object key) where T : class
+        internal static T Find<T>(T found, string kind, object key) where T : class
         {
             if (found == null)
             {
