@@ -42,7 +42,15 @@ namespace Microsoft.EnterpriseManagement.Common
         internal bool IsMetBy(Func<string, object> read)
         {
             var actual = read(property);
-            return value == null ? actual != null : actual != null && string.Equals(actual.ToString(), value, StringComparison.OrdinalIgnoreCase);
+            return value == null ? actual != null : HasText(actual, value);
+        }
+
+        /// <summary>
+        /// Values compare as text, ignoring case; a value not set has no text
+        /// </summary>
+        internal static bool HasText(object actual, string text)
+        {
+            return actual != null && string.Equals(actual.ToString(), text, StringComparison.OrdinalIgnoreCase);
         }
     }
 
@@ -136,9 +144,7 @@ namespace Microsoft.EnterpriseManagement.Common
             };
             var propertyClass = pack(5).GetClass(match.Groups[6].Value);
             var propertyName = match.Groups[7].Value;
-            Func<EnterpriseManagementObject, bool> hasValue = o =>
-                o[propertyClass, propertyName].Value != null
-                && string.Equals(o[propertyClass, propertyName].Value.ToString(), value, StringComparison.OrdinalIgnoreCase);
+            Func<EnterpriseManagementObject, bool> hasValue = o => PropertyCondition.HasText(o[propertyClass, propertyName].Value, value);
             if (!match.Groups[1].Success)
             {
                 return projection => hasValue(projection.Object);
