@@ -50,12 +50,14 @@ namespace Microsoft.EnterpriseManagement
                 catalogue = XElement.Load(stream);
             }
 
-            Packs = catalogue.Elements("ManagementPack").Select(e => new ManagementPack(e)).ToList();
+            var elements = catalogue.Elements("ManagementPack").ToList();
+            Packs = elements.Select(e => new ManagementPack(e)).ToList();
             var classes = Packs.SelectMany(p => p.Classes).ToDictionary(c => c.Name);
             var relationships = Packs.SelectMany(p => p.Relationships).ToDictionary(r => r.Name);
-            foreach (var pack in Packs)
+            for (int i = 0; i < Packs.Count; i++)
             {
-                var element = catalogue.Elements("ManagementPack").Single(e => (string)e.Attribute("Name") == pack.Name);
+                var pack = Packs[i];
+                var element = elements[i];
                 pack.TypeProjections = element.Elements("TypeProjection").Select(e => new ManagementPackTypeProjection(
                     new Guid((string)e.Attribute("Id")),
                     classes[(string)e.Attribute("Target")],
