@@ -19,6 +19,7 @@ namespace System.ServiceManager.Facade.Tests
             Assert.Same(preferences.Object, SCSMUser.GetFromEmail("alice@contoso.example"));
             Assert.Same(preferences.Object, SCSMUser.Create("alice@contoso.example"));
             Assert.Null(SCSMUser.GetFromEmail("bob@contoso.example"));
+            Assert.Null(SCSMUser.Create("bob@contoso.example"));
         }
     }
 }

@@ -20,7 +20,7 @@ namespace System.ServiceManager.Facade
 
             var preference = SCSMServer.GetObjectProjectionReader(projectionCriteria, ObjectQueryOptions.Default).FirstOrDefault();
 
-            return preference.Object;
+            return preference == null ? null : preference.Object;
         }
     }
 }
