@@ -66,7 +66,7 @@ namespace System.ServiceManager.Facade
         {
             var key = "HKEY_CURRENT_USER\\Software\\Microsoft\\System Center\\2010\\Service Manager\\Console\\User Settings";
             var value = "localhost";
-            return emg ?? (emg = new EnterpriseManagementGroup(Registry.GetValue(key, "SDKServiceMachine", value).ToString()));
+            return emg ?? (emg = new EnterpriseManagementGroup((Registry.GetValue(key, "SDKServiceMachine", value) ?? value).ToString()));
         }
 
         /// <summary>
