@@ -9,7 +9,7 @@ namespace System.ServiceManager.Facade
     {
         public static XNamespace NameSpace = XNamespace.Get("http://Microsoft.EnterpriseManagement.Core.Criteria/");
 
-        private readonly List<string> managagementpacks = new List<string>();
+        private readonly List<string> managementPacks = new List<string>();
         private readonly List<string> aliases = new List<string>();
 
         private XElement GetReferenceElement(string managementPackName, string alias)
@@ -314,7 +314,7 @@ namespace System.ServiceManager.Facade
         {
             if (string.IsNullOrEmpty(managementPackName)) throw new ArgumentNullException("managementPackName");
             if (string.IsNullOrEmpty(alias)) throw new ArgumentNullException("alias");
-            managagementpacks.Add(managementPackName);
+            managementPacks.Add(managementPackName);
             aliases.Add(alias);
         }
 
@@ -337,11 +337,11 @@ namespace System.ServiceManager.Facade
 
         private XElement GetRoot()
         {
-            if (managagementpacks.Count == 0) throw new InvalidOperationException("At least one reference must be added");
+            if (managementPacks.Count == 0) throw new InvalidOperationException("At least one reference must be added");
             var criteriaElement = new XElement(NameSpace + "Criteria");
-            for (int i = 0; i < managagementpacks.Count; i++)
+            for (int i = 0; i < managementPacks.Count; i++)
             {
-                XElement referenceElement = GetReferenceElement(managagementpacks[i], aliases[i]);
+                XElement referenceElement = GetReferenceElement(managementPacks[i], aliases[i]);
                 criteriaElement.Add(referenceElement);
             }
             return criteriaElement;
