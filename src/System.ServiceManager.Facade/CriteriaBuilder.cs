@@ -330,7 +330,7 @@ namespace System.ServiceManager.Facade
                                                              string property, string value)
         {
             XElement root = GetRoot();
-            var expression = new SimpleExpression(NameSpace, property, value, "Equal");
+            var expression = new SimpleExpression(NameSpace, property, value, ExpressionOperator.Equal);
             root.Add(expression.ToXElement());
             return new ObjectProjectionCriteria(root.ToString(), typeProjection, SCSMServer.CurrentManagementGroup());
         }
