@@ -19,20 +19,20 @@ namespace System.ServiceManager.Facade
         public static EnterpriseManagementObject GetFromEmail(string emailAddress)
         {            
             // by email address
-            var criteria = new CriteriaBuilder();
+            var builder = new CriteriaBuilder();
 
-            criteria.AddReferences("System.Notifications.Library", "NotificationLibrary");
+            builder.AddReferences("System.Notifications.Library", "NotificationLibrary");
 
-            criteria.AddReferences("System.SupportingItem.Library", "SupportingItemLibrary");
+            builder.AddReferences("System.SupportingItem.Library", "SupportingItemLibrary");
 
-            ObjectProjectionCriteria criteriaObject1 = criteria.CreateSimpleCriteria(
+            ObjectProjectionCriteria criteria = builder.CreateSimpleCriteria(
                          SCSMServer.CommonTypeProjections.SystemUserPreferencesProjection,
                          "$Target/Path[Relationship='SupportingItemLibrary!System.UserHasPreference' TypeConstraint='NotificationLibrary!System.Notification.Endpoint']/Property[Type='NotificationLibrary!System.Notification.Endpoint']/TargetAddress$",
                          emailAddress);
 
-            IEnumerable<EnterpriseManagementObjectProjection> sr = (IEnumerable<EnterpriseManagementObjectProjection>)SCSMServer.GetObjectProjectionReader(criteriaObject1, ObjectQueryOptions.Default);
+            IObjectProjectionReader<EnterpriseManagementObject> reader = SCSMServer.GetObjectProjectionReader(criteria, ObjectQueryOptions.Default);
 
-            EnterpriseManagementObjectProjection projection = sr.FirstOrDefault();
+            EnterpriseManagementObjectProjection projection = reader.FirstOrDefault();
 
             return projection == null ? null : projection.Object;
         }
