@@ -203,8 +203,8 @@ namespace System.ServiceManager.Facade
         {
             using (var incidentManagementLibrary = GetManagementPack(ManagementPackIds.ServiceManagerIncidentManagementLibraryID))
             {
-                var onlyclass = incidentManagementLibrary.GetClass("System.WorkItem.Incident.GeneralSetting");
-                EnterpriseManagementObjectCriteria criteria = new EnterpriseManagementObjectCriteria("DisplayName IS NOT NULL", onlyclass);
+                var incidentSettingsClass = incidentManagementLibrary.GetClass("System.WorkItem.Incident.GeneralSetting");
+                EnterpriseManagementObjectCriteria criteria = new EnterpriseManagementObjectCriteria("DisplayName IS NOT NULL", incidentSettingsClass);
                 var objReader = GetObjectReader(criteria, ObjectQueryOptions.Default);
                 EnterpriseManagementObject enterpriseManagementObject = objReader.FirstOrDefault();
                 if (enterpriseManagementObject == null)
