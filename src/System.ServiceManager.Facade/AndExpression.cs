@@ -15,7 +15,7 @@ namespace System.ServiceManager.Facade {
     ///                         <ValueExpressionLeft>
     ///                             <Property>$Context/Path[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
     ///                                 .SystemCenter.WorkItemContainsActivity']/Target[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
-    ///                                     .SystemCenter.TweniseItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System
+    ///                                     .SystemCenter.WorkItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System
     ///                                         .CollectionGroup.WorkItemTypes']/ObjectType/GenericMembersOf$</Property>
     ///                         </ValueExpressionLeft>
     ///                         <Operator>MemberOf</Operator>
@@ -29,7 +29,7 @@ namespace System.ServiceManager.Facade {
     ///                         <ValueExpressionLeft>
     ///                             <Property>$Context/Path[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
     ///                                 .SystemCenter.WorkItemContainsActivity']/Target[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
-    ///                                     .SystemCenter.TweniseItemAssignedToUser']/Property[Type='WorkItemAssignmentMP!System.WorkItem.Assignment']/Status$</Property>
+    ///                                     .SystemCenter.WorkItemAssignedToUser']/Property[Type='WorkItemAssignmentMP!System.WorkItem.Assignment']/Status$</Property>
     ///                         </ValueExpressionLeft>
     ///                         <Operator>Equal</Operator>
     ///                         <ValueExpressionRight>
@@ -42,7 +42,7 @@ namespace System.ServiceManager.Facade {
     ///                         <ValueExpressionLeft>
     ///                             <Property>$Context/Path[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
     ///                                 .SystemCenter.WorkItemContainsActivity']/Target[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft
-    ///                                     .SystemCenter.TweniseItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System.
+    ///                                     .SystemCenter.WorkItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System.
     ///                                         CollectionGroup.WorkItemTypes']/ObjectType/Id$</Property>
     ///                         </ValueExpressionLeft>
     ///                         <Operator>Equal</Operator>

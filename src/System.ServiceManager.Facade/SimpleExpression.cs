@@ -11,7 +11,7 @@ namespace System.ServiceManager.Facade {
     ///         <Expression>
     ///             <SimpleExpression>
     ///                 <ValueExpressionLeft>
-    ///                     <Property>$Context/Path[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft.SystemCenter.WorkItemContainsActivity']/Target[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft.SystemCenter.TweniseItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System.CollectionGroup.WorkItemTypes']/ObjectType/GenericMembersOf$</Property>
+    ///                     <Property>$Context/Path[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft.SystemCenter.WorkItemContainsActivity']/Target[Relationship='MicrosoftSystemCenterWorkItemChangeLibrary!Microsoft.SystemCenter.WorkItemAssignedToUser']/TargetCollection[Type='SystemLibrary!System.CollectionGroup.WorkItemTypes']/ObjectType/GenericMembersOf$</Property>
     ///                 </ValueExpressionLeft>
     ///                 <Operator>MemberOf</Operator>
     ///                 <ValueExpressionRight>
