@@ -33,6 +33,21 @@ namespace System.ServiceManager.Facade.Tests
         }
 
         [Fact]
+        public void ABuilderInItsOwnNamespaceLeavesOtherBuildersInTheDefaultOne()
+        {
+            var incident = SCSMIncident.CreateIncident();
+            incident.Object[null, "Id"].Value = "IR-NS-1";
+            incident.Commit();
+
+            var other = new CriteriaBuilder("http://example.org/Criteria/");
+            other.AddReferences("System.WorkItem.Incident.Library", "IncidentMP");
+            var error = Assert.Throws<ArgumentException>(() => other.CreateSimpleCriteria(SCSMServer.CommonTypeProjections.IncidentProjection, "$Target/Property[Type='IncidentMP!System.WorkItem.Incident']/Id$", "IR-NS-1"));
+            Assert.Contains("{http://example.org/Criteria/}Criteria", error.Message);
+
+            Assert.Same(incident.Object, SCSMIncident.GetIncident("IR-NS-1").Object);
+        }
+
+        [Fact]
         public void ReferencesAreCheckedWhenAddedAndWhenTheCriteriaIsBuilt()
         {
             var builder = new CriteriaBuilder();
